@@ -7,13 +7,14 @@ using Xunit;
 public class PlayerRolTests
 {
     [Fact]
-    public void HostsOwnPlayerShowsItsConnIdAndBecomesAProp()
+    public void HostsOwnPlayerShowsItsConnIdAndBecomesAPropAndTheNextAHunter()
     {
         var output = new StringWriter();
         Console.SetOut(output);
         var player = Host.Spawn(0, true);
         Assert.Equal(" connID: 0", player.GetComponent<TextMeshProUGUI>().text);
         Assert.Contains("You are a prop!", output.ToString());
+        Assert.True(Host.Spawn(1, true).IsHunter);
     }
 
     [Fact]

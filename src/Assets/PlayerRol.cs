@@ -10,8 +10,8 @@ public class PlayerRol : NetworkBehaviour
     [SerializeField]
     private TextMeshProUGUI text;
 
-    List<int> props = new List<int>();
-    List<int> hunters = new List<int>();
+    static List<int> props = new List<int>();
+    static List<int> hunters = new List<int>();
     
     [SyncVar]
     private int connId = -1;
@@ -29,8 +29,6 @@ public class PlayerRol : NetworkBehaviour
 
         Debug.Log($"Your connId is: {connId}");
         text.SetText($" connID: {connId}", true);
-
-        RpcGetMyRol(connId);
     }
 
     [ClientRpc]
@@ -41,13 +39,13 @@ public class PlayerRol : NetworkBehaviour
         {
             case 0:
                 props.Add(connId);
-                if (GetComponent<NetworkIdentity>().connectionToClient.connectionId == connId)
+                if (GetComponent<NetworkIdentity>().connectionToClient?.connectionId == connId)
                     Debug.Log($"You are a prop!");
                 break;
                 
             case 1:
                 hunters.Add(connId);
-                if (GetComponent<NetworkIdentity>().connectionToClient.connectionId == connId)
+                if (GetComponent<NetworkIdentity>().connectionToClient?.connectionId == connId)
                 {
                     isHunter = true;
                     Debug.Log($"You are a hunter!");
@@ -65,6 +63,7 @@ public class PlayerRol : NetworkBehaviour
         if (!isServer) return;
 
         connId = connectionToClient.connectionId;
+        RpcGetMyRol(connId);
     }
 }
 public static class ShuffleList
